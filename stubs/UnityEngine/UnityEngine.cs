@@ -46,7 +46,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component, new()
         {
             T component = new T();
-            component.name = name;
             component.gameObject = this;
             Component.scene.Add(component);
             return component;
