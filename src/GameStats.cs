@@ -416,14 +416,14 @@ public class GameStats : MonoBehaviour
 
         // set timer images to unlocked level image
 
-        if (!FindObjectOfType<MapScreenH2>().level5TimerText.gameObject.activeInHierarchy)
+        if (FindObjectOfType<MapScreenH2>().level5TimerText.gameObject.activeInHierarchy)
         {
             FindObjectOfType<MapScreenH2>().level5TimerText.gameObject.SetActive(false);
             // levels is zero-based, so index 4 is level 5 and index 5 is level 6.
             FindObjectOfType<MapScreenH2>().levels[4].sprite = FindObjectOfType<MapScreenH2>().unlockImage;
         }
 
-        if (!FindObjectOfType<MapScreenH2>().level6TimerText.gameObject.activeInHierarchy)
+        if (FindObjectOfType<MapScreenH2>().level6TimerText.gameObject.activeInHierarchy)
         {
             FindObjectOfType<MapScreenH2>().level6TimerText.gameObject.SetActive(false);
             FindObjectOfType<MapScreenH2>().levels[5].sprite = FindObjectOfType<MapScreenH2>().unlockImage;

@@ -104,12 +104,11 @@ public class GameStatsTests : IDisposable
     }
 
     [Fact]
-    public void UnlockAllLevelsClearsLocksAndTimersAndUnlocksHiddenTimerLevels()
+    public void UnlockAllLevelsClearsLocksAndTimersAndUnlocksShowingTimerLevels()
     {
         mapObject = new GameObject("Map");
         MapScreenH2 map = mapObject.AddComponent<MapScreenH2>();
         map.level5TimerText = new GameObject("Level5Timer").AddComponent<Text>();
-        map.level5TimerText.gameObject.SetActive(false);
         map.level6TimerText = new GameObject("Level6Timer").AddComponent<Text>();
         map.levels = new Image[6];
         Sprite levelImage = new Sprite();
@@ -126,11 +125,16 @@ public class GameStatsTests : IDisposable
 
         AssertPrefs("False", LevelLocks);
         AssertPrefs("False", Timers);
+        // Both timer texts were showing: each is hidden and its level gets the unlocked image.
         Assert.Same(map.unlockImage, map.levels[4].sprite);
+        Assert.Same(map.unlockImage, map.levels[5].sprite);
         Assert.False(map.level5TimerText.gameObject.activeInHierarchy);
-        // Level 6's timer text is showing, so its image stays as it was.
-        Assert.Same(levelImage, map.levels[5].sprite);
-        Assert.True(map.level6TimerText.gameObject.activeInHierarchy);
+        Assert.False(map.level6TimerText.gameObject.activeInHierarchy);
+
+        // A timer text that is already hidden leaves its level's image as it is.
+        map.levels[4].sprite = levelImage;
+        stats.UnlockAllLevels();
+        Assert.Same(levelImage, map.levels[4].sprite);
     }
 
     [Fact]
